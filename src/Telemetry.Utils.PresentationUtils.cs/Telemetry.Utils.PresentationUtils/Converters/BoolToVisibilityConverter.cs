@@ -9,7 +9,7 @@ namespace Telemetry.Utils.PresentationUtils.Converters
     {
         public object Convert(object value, Type target_type, object parameter, CultureInfo culture)
         {
-            if(!(value is bool) || !(bool)value)
+            if(!(value is bool is_visible) || !is_visible)
                 return Visibility.Collapsed;
 
             return Visibility.Visible;
