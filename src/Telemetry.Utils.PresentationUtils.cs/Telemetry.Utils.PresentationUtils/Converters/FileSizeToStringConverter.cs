@@ -14,11 +14,11 @@ namespace Telemetry.Utils.PresentationUtils.Converters
             {
                 case null:
                     return null;
-                case int tmp:
-                    size = tmp;
+                case int int_size:
+                    size = int_size;
                     break;
-                case long tmp:
-                    size = tmp;
+                case long long_size:
+                    size = long_size;
                     break;
                 default:
                     return null;
